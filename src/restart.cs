@@ -1,0 +1,25 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class restart : MonoBehaviour {
+    public restart() {
+    }
+
+    public void Start() {
+    }
+
+    public void Update() {
+    }
+
+    /// <summary>
+    /// Any click reloads the howto scene, with no hover sprite or delay.
+    /// </summary>
+    public void OnMouseDown() {
+        Application.LoadLevel("howto");
+    }
+
+    public void Main() {
+    }
+
+}
