@@ -1,0 +1,53 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class GameTests {
+    StringWriter output = new StringWriter();
+
+    // Starts the player in howto with its static state set back, then plays the given input lines.
+    string Run(params string[] lines) {
+        Time.time = 0;
+        sorular.soruID = 1;
+        Console.SetOut(output);
+        Player.Load("howto");
+        foreach (var line in lines) Player.Line(line);
+        return output.ToString();
+    }
+
+    static string Answer(int question, bool right) {
+        var key = Player.Key[question - 1];
+        return "buton" + (right ? key : key % 4 + 1);
+    }
+
+    static Skor Score() => GameObject.Find("skortut").GetComponent<Skor>();
+
+    [Fact]
+    public void PlayButtonHoversWhilePressedAndLoadsTheQuizAfterOneSecond() {
+        Run();
+        Player.Click(GameObject.Find("play"));
+        Assert.EndsWith("play: hover\nplay: normal\n", output.ToString());
+        Player.Pass(0.9f);
+        Assert.Null(GameObject.Find("Sorular"));
+        Player.Pass(0.2f);
+        Assert.NotNull(GameObject.Find("Sorular"));
+    }
+
+    [Fact]
+    public void RightAnswerScoresWrongDoesNotAndBothMoveOn() {
+        Assert.Contains("Scene: oyun\nSoru: 1 / 10\n", Run("play"));
+        Player.Line(Answer(1, true));
+        Assert.Contains("Soru: 2 / 10\n", output.ToString());
+        Assert.Equal(1, Score().skorum);
+        Player.Line(Answer(2, false));
+        Assert.Contains("Soru: 3 / 10\n", output.ToString());
+        Assert.Equal(1, Score().skorum);
+    }
+
+    [Fact]
+    public void RestartLoadsHowto() {
+        Assert.EndsWith("Scene: howto\n", Run("play", "restart"));
+        Assert.NotNull(GameObject.Find("play"));
+    }
+}
