@@ -28,6 +28,9 @@ public class buton : MonoBehaviour {
 
         var oyun = GameObject.Find("Sorular");
         sorular komut = (sorular) oyun.GetComponent(typeof(sorular));
+        var skorbul = GameObject.Find("skortut");
+        Skor skorscript = (Skor) skorbul.GetComponent(typeof(Skor));
+        if (skorscript.gostergizle) yield break;
 
         int hangiSoru = sorular.soruID;
 
@@ -39,13 +42,12 @@ public class buton : MonoBehaviour {
 
         if (cevaplar == islemId)
         {
-            var skorbul = GameObject.Find("skortut");
-            Skor skorscript = (Skor) skorbul.GetComponent(typeof(Skor));
             skorscript.skorum = skorscript.skorum + 1;
         }
 
-        // Advances whether the answer was right or wrong.
-        sorular.soruID = sorular.soruID + 1;
+        // Advances whether the answer was right or wrong; after the last question the result shows.
+        if (hangiSoru == komut.soruAdet) skorscript.gostergizle = true;
+        else sorular.soruID = sorular.soruID + 1;
 
 
     }

@@ -15,6 +15,15 @@ public class timer : MonoBehaviour {
         endTime = Time.time + 60;
     }
 
+    public void Update() {
+        aktifTime = Math.Max(0, (int) Math.Ceiling(endTime - Time.time));
+        if (aktifTime == 0) {
+            var skorbul = GameObject.Find("skortut");
+            Skor skorscript = (Skor) skorbul.GetComponent(typeof(Skor));
+            skorscript.gostergizle = true;
+        }
+    }
+
     
     public void OnGUI() {
         GUI.skin = TimerGui;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -43,6 +44,25 @@ public class GameTests {
         Player.Line(Answer(2, false));
         Assert.Contains("Soru: 3 / 10\n", output.ToString());
         Assert.Equal(1, Score().skorum);
+    }
+
+    [Fact]
+    public void ClockCountsDownAndShowsTheResultAtZero() {
+        Assert.Contains("Kalan Zaman: 60 sn.\n", Run("play", Answer(1, true)));
+        Player.Line("1");
+        Assert.EndsWith("Kalan Zaman: 59 sn.\n", output.ToString());
+        Player.Line("59");
+        Assert.EndsWith("1 Soru\n9 Soru\nSoru: 2 / 10\nKalan Zaman: 0 sn.\n", output.ToString());
+    }
+
+    [Fact]
+    public void AnsweringAllTenShowsTheResultAndEndsTheQuiz() {
+        Run(Enumerable.Range(1, 10).Select(q => Answer(q, q <= 7)).Prepend("play").ToArray());
+        var result = "7 Soru\n3 Soru\nSoru: 10 / 10\n";
+        Assert.Contains(result, output.ToString());
+        Player.Line(Answer(1, true));
+        Assert.Contains("buton2: normal\n" + result, output.ToString());
+        Assert.Equal(7, Score().skorum);
     }
 
     [Fact]
