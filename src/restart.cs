@@ -16,6 +16,7 @@ public class restart : MonoBehaviour {
     /// Any click reloads the howto scene, with no hover sprite or delay.
     /// </summary>
     public void OnMouseDown() {
+        sorular.soruID = 1;
         Application.LoadLevel("howto");
     }
 

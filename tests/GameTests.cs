@@ -66,8 +66,11 @@ public class GameTests {
     }
 
     [Fact]
-    public void RestartLoadsHowto() {
-        Assert.EndsWith("Scene: howto\n", Run("play", "restart"));
-        Assert.NotNull(GameObject.Find("play"));
+    public void RestartLoadsHowtoAndStartsTheNextQuizAtQuestionOne() {
+        Assert.EndsWith("Scene: howto\n", Run("play", Answer(1, true), Answer(2, true), "restart"));
+        Player.Line("play");
+        Assert.EndsWith("Soru: 1 / 10\nKalan Zaman: 60 sn.\n", output.ToString());
+        Player.Line(Answer(1, true));
+        Assert.Equal(1, Score().skorum);
     }
 }
