@@ -69,6 +69,7 @@ public static class Player {
         }
         GameObject.scene.Clear();
         routines.Clear();
+        started.Clear();
         Application.loader = n => next = n;
         Console.WriteLine("Scene: " + name);
         build();
