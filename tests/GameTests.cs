@@ -7,13 +7,13 @@ using Xunit;
 public class GameTests {
     StringWriter output = new StringWriter();
 
-    // Starts the player in howto with its static state set back, then plays the given input lines.
+    // Starts the player in howto with its static state set back, then plays the given lines as its standard input.
     string Run(params string[] lines) {
         Time.time = 0;
         sorular.soruID = 1;
         Console.SetOut(output);
-        Player.Load("howto");
-        foreach (var line in lines) Player.Line(line);
+        Console.SetIn(new StringReader(string.Join("\n", lines)));
+        Player.Main();
         return output.ToString();
     }
 
