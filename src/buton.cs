@@ -19,10 +19,12 @@ public class buton : MonoBehaviour {
     }
 
     /// <summary>
-    /// Runs as a coroutine: the hover sprite shows for 0.3 s before the answer is graded.
+    /// Runs as a coroutine: the hover sprite shows for 0.3 s before the answer is graded; a click
+    /// whose question was answered meanwhile grades nothing.
     /// </summary>
     public IEnumerator OnMouseDown() {
 
+        int hangiSoru = sorular.soruID;
         gameObject.GetComponent<SpriteRenderer>().sprite = butonHover;
         yield return new WaitForSeconds(0.3f);
 
@@ -30,9 +32,7 @@ public class buton : MonoBehaviour {
         sorular komut = (sorular) oyun.GetComponent(typeof(sorular));
         var skorbul = GameObject.Find("skortut");
         Skor skorscript = (Skor) skorbul.GetComponent(typeof(Skor));
-        if (skorscript.gostergizle) yield break;
-
-        int hangiSoru = sorular.soruID;
+        if (skorscript.gostergizle || hangiSoru != sorular.soruID) yield break;
 
         
         // The current question's answer object must be named soru plus soruID, e.g. soru3.
